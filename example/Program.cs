@@ -13,10 +13,6 @@ public static class Program {
 		return o;
 	}
 
-	static GameObject Find (string name) {
-		return Scene.Find (o => o.name == name);
-	}
-
 	public static MonoBehaviour Load (string scene) {
 		Scene.Clear ();
 		Application.loadedLevelName = null;
@@ -27,8 +23,8 @@ public static class Program {
 			for (int i = 0; i < 4; i++) {
 				camera.allcanvas [i] = Add ("Canvas" + i);
 				camera.alltarget [i] = Add ("Mount" + i).transform;
-				camera.alltarget [i].position = new Vector3 (10 * i + 10, i, 0);
-				camera.alltarget [i].rotation = Quaternion.CreateFromAxisAngle (Vector3.UnitY, i + 1);
+				camera.alltarget [i].position = new Vector3 (10 * i + 10);
+				camera.alltarget [i].rotation = Quaternion.CreateFromYawPitchRoll (i + 1, 0, 0);
 			}
 			camera.currentMount = camera.alltarget [0];
 			return camera;
@@ -47,15 +43,14 @@ public static class Program {
 		return cars;
 	}
 
-	// "method [number or object's name]"; "Escape" runs a frame with the Escape key down
+	// "method [number or object's name]", or a key ("Escape") down for a frame
 	public static void Send (MonoBehaviour script, string line) {
 		var words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
-		Input.keyDown = words [0] == "Escape" ? KeyCode.Escape : KeyCode.None;
-		var method = script.GetType ().GetMethod (Input.keyDown == KeyCode.Escape ? "Update" : words [0], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-		method.Invoke (script, method.GetParameters ().Select (p => words.Length < 2 ? p.DefaultValue
-			: p.ParameterType == typeof (int) ? int.Parse (words [1])
-			: p.ParameterType == typeof (Transform) ? Find (words [1]).transform : Find (words [1])).ToArray ());
-		Input.keyDown = KeyCode.None;
+		var target = Scene.Find (o => o.name == words.Last ());
+		Enum.TryParse (words [0], out Input.keyDown);
+		var method = script.GetType ().GetMethod (Input.keyDown != KeyCode.None ? "Update" : words [0], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+		method.Invoke (script, method.GetParameters ().Select (p => p.ParameterType == typeof (int) ? (object) int.Parse (words [1])
+			: p.ParameterType == typeof (Transform) ? target.transform : target).ToArray ());
 	}
 
 	public static string Show () {
@@ -63,17 +58,16 @@ public static class Program {
 			+ (o.GetComponent<Text> () is Text text ? "=" + text.text : "")
 			+ (o.GetComponent<Button> () is { interactable: false } ? ":disabled" : "")
 			+ (o.GetComponent<Image> () is { enabled: true } ? ":shown" : "")
-			+ (o.GetComponent<Flying_Camera> () != null ? "@" + o.transform.position : "")))
-			+ (Application.loadedLevelName != null ? " level=" + Application.loadedLevelName : "");
+			+ (o.name == "Camera" ? "@" + o.transform.position : "")))
+			+ (Application.loadedLevelName is string level ? " level=" + level : "");
 	}
 
 	static void Main (string[] args) {
 		var script = Load (args [0]);
-		Send (script, "Start");
-		Console.WriteLine (Show ());
-		for (string line; (line = Console.ReadLine ()) != null;) {
-			Send (script, line);
-			Console.WriteLine (Show ());
-		}
+		for (var line = "Start"; line != null; line = Console.ReadLine ())
+			if (line.Trim () != "") {
+				Send (script, line);
+				Console.WriteLine (Show ());
+			}
 	}
 }

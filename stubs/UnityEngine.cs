@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, which hosts these scripts and is not rebuilt here:
-// only the members that the scripts and the example call. Vector3 and Quaternion are System.Numerics'.
+// Stand-in for the Unity engine, not rebuilt here: only what the scripts and the example call.
 global using Vector3 = System.Numerics.Vector3;
 global using Quaternion = System.Numerics.Quaternion;
 
@@ -18,7 +17,7 @@ namespace UnityEngine {
 			transform = AddComponent<Transform> ();
 		}
 		public T AddComponent<T> () where T : Component, new() {
-			var component = new T { gameObject = this };
+			var component = new T { gameObject = this, name = name };
 			components.Add (component);
 			return component;
 		}
@@ -87,13 +86,8 @@ namespace UnityEngine {
 		const string path = "PlayerPrefs.txt";
 
 		static Dictionary<string, string> Read () {
-			var prefs = new Dictionary<string, string> ();
-			if (File.Exists (path))
-				foreach (var line in File.ReadAllLines (path).Where (l => l.Contains ('='))) {
-					var pair = line.Split ('=', 2);
-					prefs [pair [0].Trim ()] = pair [1].Trim ();
-				}
-			return prefs;
+			return !File.Exists (path) ? new Dictionary<string, string> ()
+				: File.ReadLines (path).Where (l => l.Contains ('=')).Select (l => l.Split ('=')).ToDictionary (p => p [0], p => p [1]);
 		}
 		public static int GetInt (string key) {
 			return Read ().TryGetValue (key, out var value) ? int.Parse (value) : 0;

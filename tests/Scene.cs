@@ -4,14 +4,17 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 public static class Scene {
-	// writes PlayerPrefs.txt, then loads the scene; Unity starts it with the line "Start"
+	// loads the scene on its own PlayerPrefs.txt and starts it
 	public static MonoBehaviour Open (string scene, string prefs) {
 		File.WriteAllText ("PlayerPrefs.txt", prefs);
-		return Program.Load (scene);
+		var script = Program.Load (scene);
+		Program.Send (script, "Start");
+		return script;
 	}
 
+	// sends the line, then finds part as whole words in the printed scene
 	public static void Shows (MonoBehaviour script, string line, string part) {
 		Program.Send (script, line);
-		Assert.Contains (part, Program.Show ());
+		Assert.Contains (" " + part + " ", " " + Program.Show () + " ");
 	}
 }
