@@ -40,6 +40,7 @@ public class CarSelection1 : MonoBehaviour {
 	void Update () {
 
 		if (Input.GetKeyDown (KeyCode.Escape)) {
+			Back_bttn ();
 		}
 	}
 
@@ -79,7 +80,7 @@ public class CarSelection1 : MonoBehaviour {
 	
 	public void store()
 	{
-		
+		storePanel.SetActive (true);
 	}
 	
 	public void  busselection ( int  busNumber  )
@@ -234,6 +235,7 @@ public class CarSelection1 : MonoBehaviour {
 
 	public void storeBttn()
 	{
+		storePanel.SetActive (true);
 	}
 
 	public void ResetGame()
