@@ -24,7 +24,7 @@ public class CarSelection1 : MonoBehaviour {
 	void Start(){
 
 		totalCoins = PlayerPrefs.GetInt ("Coin");
-		saveGameData ();
+		loadGameData ();
 		TotalCoin.text = totalCoins + string.Empty;
 		prev.interactable=false;
 		next.interactable=true;
@@ -44,7 +44,7 @@ public class CarSelection1 : MonoBehaviour {
 		}
 	}
 
-	void saveGameData() {
+	void loadGameData() {
 		int car2 = PlayerPrefs.GetInt ("car1");
 		int car3 = PlayerPrefs.GetInt ("car2");
 		int car4 = PlayerPrefs.GetInt ("car3");
@@ -217,7 +217,7 @@ public class CarSelection1 : MonoBehaviour {
 		}
 
 		storePanel.SetActive (false);
-		saveGameData ();
+		loadGameData ();
 		if (iconOnOff [carNumber] == 1) {
 			Debug.Log("FGF");
 			lockIcon [0].enabled=false;
