@@ -45,15 +45,10 @@ public class CarSelection1 : MonoBehaviour {
 	}
 
 	void loadGameData() {
-		int car2 = PlayerPrefs.GetInt ("car1");
-		int car3 = PlayerPrefs.GetInt ("car2");
-		int car4 = PlayerPrefs.GetInt ("car3");
-		int car5 = PlayerPrefs.GetInt ("car4");
-
-		iconOnOff [1] = car2;
-		iconOnOff [2] = car3;
-		iconOnOff [3] = car4;
-		iconOnOff [4] = car5;
+		iconOnOff [1] = PlayerPrefs.GetInt ("car1");
+		iconOnOff [2] = PlayerPrefs.GetInt ("car2");
+		iconOnOff [3] = PlayerPrefs.GetInt ("car3");
+		iconOnOff [4] = PlayerPrefs.GetInt ("car4");
 	}
 	public void left_bttn()
 	{
@@ -136,9 +131,8 @@ public class CarSelection1 : MonoBehaviour {
 	public void Buy_bttn()
 	{
 		if (totalCoins >= price [carNumber]) {
-			var tmp = totalCoins - price[carNumber];
-			PlayerPrefs.SetInt("Coin", tmp);
-			totalCoins = tmp;
+			totalCoins -= price[carNumber];
+			PlayerPrefs.SetInt("Coin", totalCoins);
 			if(carNumber==1)
 			{PlayerPrefs.SetInt("car1", 1);}
 			if(carNumber==2)
@@ -149,7 +143,7 @@ public class CarSelection1 : MonoBehaviour {
 			{PlayerPrefs.SetInt("car4", 1);}
 
 			checkLockIcon();
-			TotalCoin.text = tmp + string.Empty;
+			TotalCoin.text = totalCoins + string.Empty;
 		}
 		else {
 			storePanel.SetActive(true);
